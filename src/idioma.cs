@@ -45,6 +45,8 @@ namespace FenmeTec
 			// Missing language node gives null here, and XmlNodeReader then fails.
 			XmlNode n=l.SelectSingleNode("/tree/"+lg);
 			XmlNodeReader reader=new XmlNodeReader(n);
+			// Steps onto the language node, so that the loops take only its children.
+			reader.Read();
 			while(reader.Read())
 			{
 				if(reader.NodeType==XmlNodeType.Element)
@@ -56,6 +58,7 @@ namespace FenmeTec
 
 			n=l.SelectSingleNode("/tree/tips/"+lg);
 			reader=new XmlNodeReader(n);
+			reader.Read();
 			while(reader.Read())
 			{
 				if(reader.NodeType==XmlNodeType.Element)
